@@ -5,7 +5,6 @@ using DevExpress.XtraSplashScreen;
 using VelvaTra.Data;
 
 using VelvaTra.Data.Entity;
-using VelvaTra.Data.Other;
 using VelvaTra.Detail;
 
 using System;

@@ -1,13 +1,11 @@
 using System.Management;
 using System.Reflection.Emit;
-using DevExpress.Data;
 using DevExpress.Utils;
 using DevExpress.Utils.Svg;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.Menu;
 using DevExpress.XtraGrid.Views.Base;
 using Microsoft.EntityFrameworkCore.Update;
 using Microsoft.Extensions.Caching.Memory;
@@ -15,36 +13,6 @@ using Microsoft.Win32;
 
 #region using
 using VelvaTra.Data;
-using VelvaTra.UI.AppCode.LayerControl;
-using VelvaTra.UI.Orders.DataObjects;
-using VelvaTra.UI.Orders.Forms;
-using VelvaTra.UI.Products.DataObjects.Dicts;
-using VelvaTra.UI.Products.DataObjects.Documents;
-using VelvaTra.UI.Products.DataObjects.Refs;
-using VelvaTra.UI.Products.Forms.Analytics;
-using VelvaTra.UI.Products.Forms.Dicts;
-using VelvaTra.UI.Products.Forms.DocFlowVKSTen;
-using VelvaTra.UI.Products.Forms.Documents;
-using VelvaTra.UI.Products.Forms.Refs;
-using VelvaTra.UI.Products.Forms.Reports;
-using VelvaTra.UI.Settings.Dicts;
-using VelvaTra.UI.Settings.Forms;
-using VelvaTra.UI.Warehouse.DataObjects;
-using VelvaTra.UI.Warehouse.Documents;
-using VelvaTra.UI.Warehouse.DocumentTyps;
-using VelvaTra.UI.Warehouse.Forms;
-using VelvaTra.UI.Warehouse.Synchro.Forms;
-using VelvaTra_DataBiulders.FSM;
-using VelvaTra_DataBiulders.FSM.DataBase.PostgreSQLContext;
-using VelvaTra_DataBiulders.FSM.DataObjects.Dicts;
-using VelvaTra_DataBiulders.FSM.DataObjects.Documents;
-using VelvaTra_DataBiulders.FSM.DataObjects.Refs;
-using VelvaTra_DataBiulders.FSM.Forms.Analytics;
-using VelvaTra_DataBiulders.FSM.Forms.Dicts;
-using VelvaTra_DataBiulders.FSM.Forms.Documents;
-using VelvaTra_DataBiulders.FSM.Forms.Refs;
-using VelvaTra_DataBiulders.FSM.Forms.Reports;
-using Comment = VelvaTra.UI.Products.DataObjects.Documents.Comment;
 #endregion
 
 namespace VelvaTra

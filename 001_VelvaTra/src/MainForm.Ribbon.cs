@@ -1,12 +1,8 @@
 using System.Text.Json;
 using VelvaTra.Data;
 using System.Windows.Forms;
-using VelvaTra.Scheduler;
 using DevExpress.XtraBars.Ribbon;
-using DevExpress.XtraBars.Alerter;
 using DevExpress.XtraBars;
-using DevExpress.XtraNavBar;
-using DevExpress.Spreadsheet;
 using DevExpress.Utils;
 
 namespace VelvaTra

@@ -3,7 +3,6 @@ using VelvaTra.Components;
 using VelvaTra.Data;
 using VelvaTra.Data;
 using VelvaTra.Data.Entity;
-using VelvaTra.EFormsReports;
 using System;
 using System.Linq;
 using System.Windows.Forms;

@@ -5,7 +5,6 @@ using VelvaTra.Data;
 using VelvaTra.Data;
 using VelvaTra.Data.Entity;
 using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using System.Linq;
 
 namespace VelvaTra.Setting.ListSet
@@ -32,7 +31,7 @@ namespace VelvaTra.Setting.ListSet
             var items = db.ListFields.ToList();
             // Rows are grouped by FldName and only the first row of each group is kept, so each
             // name appears once. Its values are loaded by that first row's Id.
-            var list= db.ListFields.GroupBy(li => li.FldName).Select(g => g.First()).ToList();
+            var list= items.GroupBy(li => li.FldName).Select(g => g.First()).ToList();
             list.ForEach(li => { comboListList.Properties.Items.Add(new ComboListItem() {ListEntity =li});});
         }
         /// <summary>

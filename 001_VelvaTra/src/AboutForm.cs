@@ -1,0 +1,6 @@
+namespace VelvaTra
+{
+    public class AboutForm : BaseForm
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using VelvaTra.Data.Entity;
+
+namespace VelvaTra.DataView
+{
+    public class BaseDataDetailView : UserControl
+    {
+        internal void LoadData(ItemEntity item)
+        {
+        }
+    }
+}

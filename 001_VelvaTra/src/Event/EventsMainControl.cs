@@ -1,0 +1,6 @@
+namespace VelvaTra.Event
+{
+    public class EventsMainControl : BaseControl
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace VelvaTra.ExportImportItem
+{
+    public class ImportItemForm : BaseForm
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using DevExpress.XtraEditors;
+
+namespace VelvaTra.Setting
+{
+    /// <summary>Base of a section of the settings.</summary>
+    public class BaseSettingControl : XtraUserControl
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace VelvaTra.Setting.Settings
+{
+    internal class CategorySetting : BaseSettingControl
+    {
+    }
+}
