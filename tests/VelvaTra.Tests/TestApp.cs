@@ -21,8 +21,8 @@ namespace VelvaTra.Tests
 
         internal static string DataPath => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data");
 
-        /// <summary>Empties the Data folder and makes a new Core, which creates the login screen.</summary>
-        internal static Core Start()
+        /// <summary>Empties the Data folder (unless keepData) and makes a new Core, which creates the login screen.</summary>
+        internal static Core Start(bool keepData = false)
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
             {
@@ -30,8 +30,9 @@ namespace VelvaTra.Tests
             }
             Handlers.Clear();
             Seen.Clear();
+            _failure = null;
             Messages.Clear();
-            if (Directory.Exists(DataPath))
+            if (!keepData && Directory.Exists(DataPath))
             {
                 Directory.Delete(DataPath, true);
             }
@@ -52,7 +53,36 @@ namespace VelvaTra.Tests
         internal static T Find<T>(Control parent, string name) where T : Control
             => (T)parent.Controls.Find(name, true).First();
 
-        internal static void Click(Control parent, string buttonName) => Find<Button>(parent, buttonName).PerformClick();
+        internal static void Click(Control parent, string buttonName)
+        {
+            Find<Button>(parent, buttonName).PerformClick();
+            if (_failure != null)
+            {
+                Exception failure = _failure;
+                _failure = null;
+                throw new InvalidOperationException("A modal window's handler failed.", failure);
+            }
+        }
+
+        /// <summary>A failing handler closes the modal windows; Click then throws its exception.</summary>
+        private static Exception _failure;
+
+        private static void Run(Action<Form> handler, Form modal)
+        {
+            try
+            {
+                handler(modal);
+            }
+            catch (Exception ex)
+            {
+                _failure ??= ex;
+                Handlers.Clear();
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    form.DialogResult = DialogResult.Cancel;
+                }
+            }
+        }
 
         private static void Tick(object sender, EventArgs e)
         {
@@ -70,7 +100,7 @@ namespace VelvaTra.Tests
             {
                 // Run after this tick, so that a window the handler opens is handled in turn.
                 Action<Form> handler = Handlers.Dequeue();
-                modal.BeginInvoke(new Action(() => handler(modal)));
+                modal.BeginInvoke(new Action(() => Run(handler, modal)));
             }
             else
             {
