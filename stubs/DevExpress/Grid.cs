@@ -202,6 +202,11 @@ namespace DevExpress.XtraGrid.Views.Base
             get => _gridControl;
             set
             {
+                // A designer sets both MainView and GridControl: the grid's events are joined once.
+                if (_gridControl == value)
+                {
+                    return;
+                }
                 _gridControl = value;
                 if (value != null && value.MainView != this)
                 {
@@ -496,7 +501,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 grid.Rows.Clear();
                 grid.Columns.Clear();
-                foreach (GridColumn column in Columns.OrderBy(c => c.VisibleIndex))
+                // A designer may show the filter row before it names the columns' fields: those
+                // columns come with the next refresh.
+                foreach (GridColumn column in Columns.Where(c => c.FieldName != null).OrderBy(c => c.VisibleIndex))
                 {
                     column.View = this;
                     DataGridViewTextBoxColumn gridColumn = new DataGridViewTextBoxColumn
