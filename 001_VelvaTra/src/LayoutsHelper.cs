@@ -45,14 +45,13 @@ namespace VelvaTra
         }
 
         /// <summary>
-        /// This always reads "gridView.xml" whatever name was used when saving, so only grids saved
-        /// under "gridView" are restored.
+        /// Reads the file named after the grid view's Name, the name its layout is saved under.
         /// </summary>
         public static void LoadLayout(ComponentGridView gridView)
         {
             try
             {
-                string layoutName = "gridView";
+                string layoutName = gridView.Name;
                 layoutName += ".xml";
                 if (File.Exists(Path.Combine(Core.Instance.LayoutPath, layoutName)))
                 {

@@ -87,6 +87,29 @@ namespace DevExpress.XtraGrid
 
         public void RefreshDataSource() => (_mainView as GridView)?.RefreshData();
 
+        /// <summary>A right press leaves the selection as it is, so a popup menu acts on the selected rows.</summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            if (e.Button != MouseButtons.Right)
+            {
+                base.OnMouseDown(e);
+            }
+        }
+
+        /// <summary>
+        /// Mono's DataGridView drops its current cell when its binding context changes (as when it is
+        /// first shown), though nothing is bound to it here: the focused row stays focused.
+        /// </summary>
+        protected override void OnBindingContextChanged(EventArgs e)
+        {
+            if (_mainView is GridView view)
+            {
+                view.KeepFocus(() => base.OnBindingContextChanged(e));
+                return;
+            }
+            base.OnBindingContextChanged(e);
+        }
+
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -202,6 +225,12 @@ namespace DevExpress.XtraGrid.Views.Base
             get => _gridControl;
             set
             {
+                // Set again (the designer sets both MainView and GridControl), it would hook the
+                // grid's events twice.
+                if (_gridControl == value)
+                {
+                    return;
+                }
                 _gridControl = value;
                 if (value != null && value.MainView != this)
                 {
@@ -386,6 +415,24 @@ namespace DevExpress.XtraGrid.Views.Grid
                     ColumnPositionChanged?.Invoke(column, EventArgs.Empty);
                 }
             };
+            // Mono's DataGridView does not move a column whose header is dragged: a header dropped on
+            // another header takes that header's place. A press on a header's edge resizes instead.
+            DataGridViewColumn dragged = null;
+            grid.MouseDown += (s, e) =>
+            {
+                DataGridView.HitTestInfo hit = grid.HitTest(e.X, e.Y);
+                Rectangle header = hit.Type == DataGridViewHitTestType.ColumnHeader ? grid.GetColumnDisplayRectangle(hit.ColumnIndex, false) : Rectangle.Empty;
+                dragged = e.Button == MouseButtons.Left && e.X > header.Left + 5 && e.X < header.Right - 5 ? grid.Columns[hit.ColumnIndex] : null;
+            };
+            grid.MouseUp += (s, e) =>
+            {
+                DataGridView.HitTestInfo hit = grid.HitTest(e.X, e.Y);
+                if (dragged != null && hit.Type == DataGridViewHitTestType.ColumnHeader && grid.Columns[hit.ColumnIndex] != dragged)
+                {
+                    MoveColumn((GridColumn)dragged.Tag, (GridColumn)grid.Columns[hit.ColumnIndex].Tag);
+                }
+                dragged = null;
+            };
             grid.CellValueChanged += (s, e) =>
             {
                 if (_building || e.RowIndex < 0)
@@ -401,6 +448,12 @@ namespace DevExpress.XtraGrid.Views.Grid
                 }
                 StoreEditedValue(grid.Rows[e.RowIndex], e.ColumnIndex);
             };
+            // The filter follows the text as it is typed into a cell of the auto filter row.
+            grid.EditingControlShowing += (s, e) =>
+            {
+                e.Control.TextChanged -= FilterTextChanged;
+                e.Control.TextChanged += FilterTextChanged;
+            };
             grid.CurrentCellDirtyStateChanged += (s, e) =>
             {
                 if (grid.CurrentCell != null && grid.CurrentCell.RowIndex == 0 && OptionsView.ShowAutoFilterRow)
@@ -408,6 +461,35 @@ namespace DevExpress.XtraGrid.Views.Grid
                     grid.CommitEdit(DataGridViewDataErrorContexts.Commit);
                 }
             };
+        }
+
+        /// <summary>Puts a column at another column's place in the order and shows the columns so, keeping the focused row.</summary>
+        private void MoveColumn(GridColumn column, GridColumn target)
+        {
+            List<GridColumn> order = Columns.OrderBy(c => c.VisibleIndex).ToList();
+            int index = order.IndexOf(target);
+            order.Remove(column);
+            order.Insert(index, column);
+            for (int i = 0; i < order.Count; i++)
+            {
+                order[i].VisibleIndex = i;
+            }
+            int focused = _focusedRowHandle;
+            RefreshData();
+            _focusedRowHandle = focused;
+            KeepFocus(() => { });
+            ColumnPositionChanged?.Invoke(column, EventArgs.Empty);
+        }
+
+        private void FilterTextChanged(object sender, EventArgs e)
+        {
+            DataGridViewCell cell = GridControl.CurrentCell;
+            if (_building || !OptionsView.ShowAutoFilterRow || cell == null || cell.RowIndex != 0)
+            {
+                return;
+            }
+            _filters[((GridColumn)cell.OwningColumn.Tag).FieldName] = ((Control)sender).Text;
+            ApplyFilter();
         }
 
         private void ApplyOptions()
@@ -615,6 +697,27 @@ namespace DevExpress.XtraGrid.Views.Grid
             row.Cells[columnIndex].Value = column.GetDisplayText(property.GetValue(row.Tag));
             _building = false;
             CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(HandleOf(row.Index), column, property.GetValue(row.Tag)));
+        }
+
+        /// <summary>Runs what moves the grid's current cell by itself, then focuses the focused row again.</summary>
+        internal void KeepFocus(Action action)
+        {
+            bool building = _building;
+            _building = true;
+            try
+            {
+                action();
+                DataGridViewRow row = RowOf(_focusedRowHandle);
+                DataGridViewColumn column = GridControl.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Visible);
+                if (row != null && row.Visible && column != null && GridControl.CurrentCell?.OwningRow != row)
+                {
+                    GridControl.CurrentCell = row.Cells[column.Index];
+                }
+            }
+            finally
+            {
+                _building = building;
+            }
         }
 
         public bool IsDataRow(int rowHandle) => rowHandle >= 0 && RowOf(rowHandle) != null;

@@ -273,7 +273,7 @@ namespace DevExpress.XtraWizard
                 if (_index >= Pages.Count - 1)
                 {
                     FinishClick?.Invoke(this, new CancelEventArgs());
-                    FindForm()?.Close();
+                    CloseForm(DialogResult.OK);
                 }
                 else
                 {
@@ -283,7 +283,7 @@ namespace DevExpress.XtraWizard
             _cancel.Click += (s, e) =>
             {
                 CancelClick?.Invoke(this, new CancelEventArgs());
-                FindForm()?.Close();
+                CloseForm(DialogResult.Cancel);
             };
             CancelText = "Cancel";
             NextText = "Next >";
@@ -304,6 +304,23 @@ namespace DevExpress.XtraWizard
         public event CancelEventHandler FinishClick;
         public event CancelEventHandler CancelClick;
         public event EventHandler SelectedPageChanged;
+
+        /// <summary>
+        /// A modal form ends with the result (Mono ignores Close on a modal form that it does not
+        /// see as the active one, as when no window manager activates it); another form closes.
+        /// </summary>
+        private void CloseForm(DialogResult result)
+        {
+            Form form = FindForm();
+            if (form != null && form.Modal)
+            {
+                form.DialogResult = result;
+            }
+            else
+            {
+                form?.Close();
+            }
+        }
 
         internal void AddPage(BaseWizardPage page)
         {
