@@ -140,8 +140,8 @@ namespace VelvaTra.DataView
 
                     string dest = Path.Combine(destDir, photoInfo.Name);
                     // The stored path is relative to the picture root: a new item 42 with photo
-                    // a.jpg gets "42\a.jpg".
-                    string imgPath = $@"{item.Id}\{photoInfo.Name}";
+                    // a.jpg gets Path.Combine("42", "a.jpg").
+                    string imgPath = Path.Combine(item.Id.ToString(), photoInfo.Name);
                     try
                     {
                         // Files go into one folder per new item id, and overwrite is on, so two
@@ -187,7 +187,7 @@ namespace VelvaTra.DataView
                     FileInfo attachInfo = new FileInfo(sourcePath);
 
                     string dest = Path.Combine(destDir, attachInfo.Name);
-                    string attachPath = $@"{item.Id}\{attachInfo.Name}";
+                    string attachPath = Path.Combine(item.Id.ToString(), attachInfo.Name);
 
                     try
                     {
@@ -382,9 +382,11 @@ namespace VelvaTra.DataView
                     context.Items.RemoveRange(itemEntity);
 
                     context.SaveChanges();
-                    LoadData(Core.Instance.MainForm.SelectedCategory);
                 }
             }
+            // Reloaded once after the loop: a reload inside it would renumber the row handles
+            // that the loop still reads.
+            LoadData(Core.Instance.MainForm.SelectedCategory);
             this.Cursor = Cursors.Default;
             XtraMessageBox.Show(this, $"{selectedRows.Count()} záznamů bylo odstraněno.", "VelvaTra", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
