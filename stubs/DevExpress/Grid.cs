@@ -504,6 +504,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                         Name = column.FieldName,
                         HeaderText = column.Caption,
                         Visible = column.Visible,
+                        ReadOnly = !column.OptionsColumn.AllowEdit,
                         Width = column.Width,
                         Tag = column,
                         SortMode = DataGridViewColumnSortMode.Programmatic,
