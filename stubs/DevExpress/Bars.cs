@@ -308,6 +308,7 @@ namespace DevExpress.XtraBars.Ribbon
             Dock = DockStyle.Top;
             GripStyle = ToolStripGripStyle.Hidden;
             ImageScalingSize = new Size(1, 1);
+            LayoutStyle = ToolStripLayoutStyle.Flow;
         }
 
         public DevExpress.XtraBars.BarButtonItem ExpandCollapseItem { get; } = new DevExpress.XtraBars.BarButtonItem();
