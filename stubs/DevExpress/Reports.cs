@@ -63,7 +63,7 @@ namespace DevExpress.XtraReports.UI
             page.Controls.Add(new Label { Name = "reportTitle", Text = Title, AutoSize = true, Font = new Font(FontFamily.GenericSansSerif, 14, FontStyle.Bold) });
             if (Kind == ReportKind.List)
             {
-                DataGridView table = new DataGridView { Name = "reportList", ReadOnly = true, AllowUserToAddRows = false, RowHeadersVisible = false, Width = 900, Height = 600, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells };
+                DataGridView table = new DataGridView { Name = "reportList", ReadOnly = true, AllowUserToAddRows = false, RowHeadersVisible = false, BackgroundColor = Color.White, Width = 900, Height = 600, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells };
                 fields.ForEach(f => table.Columns.Add(f.Name, f.Name));
                 foreach (object record in records)
                 {
@@ -74,17 +74,20 @@ namespace DevExpress.XtraReports.UI
             }
             foreach (object record in records)
             {
-                GroupBox card = new GroupBox { Name = "reportCard", AutoSize = true, Width = 880, MinimumSize = new Size(880, 0) };
-                FlowLayoutPanel body = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoSize = true, FlowDirection = FlowDirection.TopDown };
+                GroupBox card = new GroupBox { Name = "reportCard", AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, MinimumSize = new Size(880, 0) };
+                FlowLayoutPanel body = new FlowLayoutPanel { Location = new Point(6, 18), AutoSize = true, FlowDirection = FlowDirection.TopDown, WrapContents = false };
                 foreach (PropertyInfo field in fields)
                 {
                     object value = field.GetValue(record);
                     if (value is IEnumerable<Image> images)
                     {
+                        // The pictures of a record stand in one row under its fields.
+                        FlowLayoutPanel row = new FlowLayoutPanel { AutoSize = true, WrapContents = false };
                         foreach (Image image in images)
                         {
-                            body.Controls.Add(new PictureBox { Image = image, SizeMode = PictureBoxSizeMode.Zoom, Size = new Size(160, 120) });
+                            row.Controls.Add(new PictureBox { Image = image, SizeMode = PictureBoxSizeMode.Zoom, Size = new Size(160, 120) });
                         }
+                        body.Controls.Add(row);
                         continue;
                     }
                     if (value is Image picture)
@@ -122,8 +125,11 @@ namespace DevExpress.XtraReports.UI
             }
             Button ok = new Button { Name = "OK", Text = "OK", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
             form.Controls.Add(fields);
+            form.Controls.Add(new Label { Text = "Pole:", Dock = DockStyle.Top, Height = 18 });
             form.Controls.Add(kind);
+            form.Controls.Add(new Label { Text = "Druh (seznam, karta):", Dock = DockStyle.Top, Height = 18 });
             form.Controls.Add(title);
+            form.Controls.Add(new Label { Text = "Nadpis:", Dock = DockStyle.Top, Height = 18 });
             form.Controls.Add(ok);
             form.AcceptButton = ok;
             DialogResult result = form.ShowDialog();
