@@ -90,9 +90,13 @@ namespace DevExpress.XtraReports.UI
                         body.Controls.Add(row);
                         continue;
                     }
-                    if (value is Image picture)
+                    if (typeof(Image).IsAssignableFrom(field.PropertyType))
                     {
-                        body.Controls.Add(new PictureBox { Image = picture, SizeMode = PictureBoxSizeMode.Zoom, Size = new Size(160, 120) });
+                        // A record without the picture prints nothing in its place.
+                        if (value is Image picture)
+                        {
+                            body.Controls.Add(new PictureBox { Image = picture, SizeMode = PictureBoxSizeMode.Zoom, Size = new Size(160, 120) });
+                        }
                         continue;
                     }
                     body.Controls.Add(new Label { AutoSize = true, Text = field.Name + ": " + TextOf(value) });
