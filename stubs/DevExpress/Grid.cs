@@ -453,13 +453,6 @@ namespace DevExpress.XtraGrid.Views.Grid
                 e.Control.TextChanged -= FilterTextChanged;
                 e.Control.TextChanged += FilterTextChanged;
             };
-            grid.CurrentCellDirtyStateChanged += (s, e) =>
-            {
-                if (grid.CurrentCell != null && grid.CurrentCell.RowIndex == 0 && OptionsView.ShowAutoFilterRow)
-                {
-                    grid.CommitEdit(DataGridViewDataErrorContexts.Commit);
-                }
-            };
         }
 
         /// <summary>Puts a column at another column's place in the order and shows the columns so, keeping the focused row.</summary>

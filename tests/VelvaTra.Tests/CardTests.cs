@@ -25,12 +25,7 @@ namespace VelvaTra.Tests
             TestApp.Start();
             new Information().CreateLog();
             new Information();
-            Core.Instance.Language = "CZ";
-            MainForm main = new();
-            Core.Instance.MainForm = main;
-            main.Initialize();
-            main.Show();
-            return main;
+            return TestApp.OpenMain();
         }
 
         /// <summary>Stores two categories and the items, reloads the tree as its Refresh button does and focuses the second category, Známky (id 2).</summary>

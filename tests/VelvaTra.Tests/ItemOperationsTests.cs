@@ -63,7 +63,7 @@ namespace VelvaTra.Tests
         {
             StartWithCollection();
             AddFiles(1);
-            using MainForm main = OpenMain();
+            using MainForm main = TestApp.OpenMain();
             FocusCategory(main, "Sbírka");
             View.gvBaseDataView.ClearSelection();
             ClickRibbon(main, "barButtonItem_Delete");
@@ -89,7 +89,7 @@ namespace VelvaTra.Tests
         {
             StartWithCollection();
             AddFiles(1);
-            using MainForm main = OpenMain();
+            using MainForm main = TestApp.OpenMain();
             // A click into the auto filter row leaves no item focused.
             Grid.CurrentCell = Grid.Rows[0].Cells["Name"];
             ClickRibbon(main, "barButtonItem_Copy");
@@ -122,7 +122,7 @@ namespace VelvaTra.Tests
         public void StateFromThePopupMenuSetsItselfOnTheSelectedItemsAndClears()
         {
             StartWithCollection();
-            using MainForm main = OpenMain();
+            using MainForm main = TestApp.OpenMain();
             FocusCategory(main, "Sbírka");
             Select("Tolar", "Černá jednička");
 
@@ -150,7 +150,7 @@ namespace VelvaTra.Tests
             StartWithCollection();
             string folder = Path.Combine(TestApp.DataPath, "Export");
             Directory.CreateDirectory(folder);
-            using MainForm main = OpenMain();
+            using MainForm main = TestApp.OpenMain();
             FocusCategory(main, "Mince");
 
             TestApp.OnModal(form => form.Controls.OfType<Button>().Single(b => b.Text == "Cancel").PerformClick());

@@ -44,19 +44,6 @@ namespace VelvaTra.Tests
             }
         }
 
-        /// <summary>Opens the main window as the login does (the first start's wizard is closed by TestApp).</summary>
-        internal static MainForm OpenMain()
-        {
-            Core.Instance.Language = "CZ";
-            Functions.LoadAllLabels();
-            MainForm main = new();
-            Core.Instance.MainForm = main;
-            main.Initialize();
-            main.Show();
-            Application.DoEvents();
-            return main;
-        }
-
         internal static void FocusCategory(MainForm main, string name)
         {
             TreeList tree = TestApp.Find<TreeList>(main, "treeCategory");
@@ -79,7 +66,7 @@ namespace VelvaTra.Tests
         public void FocusingACategoryShowsItsItemsAndThoseOfItsSubcategories()
         {
             StartWithCollection();
-            using MainForm main = OpenMain();
+            using MainForm main = TestApp.OpenMain();
             TreeList tree = TestApp.Find<TreeList>(main, "treeCategory");
             Assert.Equal(new[] { "Mince", "Známky" }, tree.AllNodes().Where(n => n.Parent?.Text == "Sbírka").Select(n => n.Text));
             Assert.Equal("Mince", tree.AllNodes().Single(n => n.Text == "Stříbrné").Parent.Text);
@@ -104,7 +91,7 @@ namespace VelvaTra.Tests
         public void GridShowsTextsColoursRowsFiltersOnShownTextAndOpensTheCard()
         {
             StartWithCollection();
-            using MainForm main = OpenMain();
+            using MainForm main = TestApp.OpenMain();
             FocusCategory(main, "Sbírka");
             DataGridView grid = Grid;
 
@@ -146,7 +133,7 @@ namespace VelvaTra.Tests
                 context.Labels.Add(new LabelEntity { Table = "Item", Field = "Name", Language = "CZ", Text = "Název" });
                 context.SaveChanges();
             }
-            using MainForm main = OpenMain();
+            using MainForm main = TestApp.OpenMain();
             FocusCategory(main, "Mince");
             BaseDataGridView view = Core.Instance.BaseDataGridView;
             view.gvBaseDataView.FocusedRowHandle = 1;
@@ -167,7 +154,7 @@ namespace VelvaTra.Tests
         public void ColumnWidthsOrderAndSplittersAreTheSameAfterARestart()
         {
             StartWithCollection();
-            MainForm main = OpenMain();
+            MainForm main = TestApp.OpenMain();
             FocusCategory(main, "Sbírka");
             DataGridView grid = Grid;
             grid.Columns["Name"].Width = 222;
@@ -182,7 +169,7 @@ namespace VelvaTra.Tests
             TestApp.Press("Yes");
             main.Close();
 
-            using MainForm again = OpenMain();
+            using MainForm again = TestApp.OpenMain();
             FocusCategory(again, "Sbírka");
             Assert.Equal(222, Grid.Columns["Name"].Width);
             Assert.Equal("Name", Grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).First().Name);
@@ -209,7 +196,7 @@ namespace VelvaTra.Tests
                 pages = new[] { afterBack, wizard.SelectedPageIndex };
                 TestApp.Click(form, "btNext");
             });
-            using MainForm main = OpenMain();
+            using MainForm main = TestApp.OpenMain();
             Assert.Equal(new[] { 1, 8 }, pages);
 
             DialogResult closedWith = DialogResult.None;
@@ -226,7 +213,7 @@ namespace VelvaTra.Tests
         public void AboutShowsNameVersionAndDemoState()
         {
             TestApp.Start();
-            using MainForm main = OpenMain();
+            using MainForm main = TestApp.OpenMain();
             string[] texts = null;
             TestApp.OnModal(form =>
             {

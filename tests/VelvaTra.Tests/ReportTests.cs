@@ -48,13 +48,7 @@ namespace VelvaTra.Tests
                     new PictureEntity { ItemId = tolar, ImagePath = Path.Combine(tolar.ToString(), "c.png"), ReportPrint = false });
                 db.SaveChanges();
             }
-            Core.Instance.Language = "CZ";
-            MainForm main = new();
-            Core.Instance.MainForm = main;
-            main.Initialize();
-            main.Show();
-            // The wizard of a first start opens once the window is shown; it is closed here.
-            Application.DoEvents();
+            MainForm main = TestApp.OpenMain();
             Core.Instance.BaseDataGridView.LoadData();
             GridControl grid = TestApp.Find<GridControl>(Core.Instance.BaseDataGridView, "gridControl1");
             GridView view = (GridView)grid.MainView;

@@ -44,6 +44,19 @@ namespace VelvaTra.Tests
             return core;
         }
 
+        /// <summary>Opens the main window as the login does (the first start's wizard is closed here).</summary>
+        internal static MainForm OpenMain()
+        {
+            Core.Instance.Language = "CZ";
+            Functions.LoadAllLabels();
+            MainForm main = new();
+            Core.Instance.MainForm = main;
+            main.Initialize();
+            main.Show();
+            Application.DoEvents();
+            return main;
+        }
+
         /// <summary>Hands the next modal window that opens to the handler.</summary>
         internal static void OnModal(Action<Form> handler) => Handlers.Enqueue(handler);
 

@@ -91,7 +91,7 @@ namespace VelvaTra.Report
             btSave.Name = "btSave";
             btSave.Size = new System.Drawing.Size(75, 23);
             btSave.TabIndex = 1;
-            btSave.Text = "Uložit";
+            btSave.Text = "simpleButton1";
             btSave.Click += new EventHandler(btSave_Click);
             // 
             // NameForm
@@ -105,7 +105,7 @@ namespace VelvaTra.Report
             MaximizeBox = false;
             MdiChildrenMinimizedAnchorBottom = false;
             Name = "NameForm";
-            Text = "Název sestavy";
+            Text = "NameForm";
             ((System.ComponentModel.ISupportInitialize)teName.Properties).EndInit();
             ResumeLayout(false);
         }
