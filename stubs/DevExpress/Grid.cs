@@ -1,6 +1,6 @@
 // Stand-in for the DevExpress grid: GridControl is a DataGridView, GridView shows the data source's
 // rows through it (columns from the data's properties, shown texts from the columns' repository
-// items, an auto filter row on the shown text, selection, focus, row colours, layouts and an xlsx
+// items, an auto filter row and sorting on the shown text, selection, focus, row colours, layouts and an xlsx
 // export through MiniExcel). Written from this program's calls; styling members are plain properties.
 using System;
 using System.Collections;
@@ -87,13 +87,18 @@ namespace DevExpress.XtraGrid
 
         public void RefreshDataSource() => (_mainView as GridView)?.RefreshData();
 
-        /// <summary>A right press leaves the selection as it is, so a popup menu acts on the selected rows.</summary>
+        /// <summary>
+        /// A right press focuses the data row under it and selects it alone where it is not selected
+        /// yet, so a popup menu acts on the selected rows.
+        /// </summary>
         protected override void OnMouseDown(MouseEventArgs e)
         {
             if (e.Button != MouseButtons.Right)
             {
                 base.OnMouseDown(e);
+                return;
             }
+            (_mainView as GridView)?.FocusRowAt(HitTest(e.X, e.Y).RowIndex);
         }
 
         /// <summary>
@@ -336,6 +341,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         private readonly Dictionary<string, string> _filters = new Dictionary<string, string>();
         private int _focusedRowHandle = InvalidRowHandle;
         private bool _building;
+        private GridColumn _sortColumn;
+        private bool _sortDescending;
 
         public GridView()
         {
@@ -415,7 +422,8 @@ namespace DevExpress.XtraGrid.Views.Grid
                 }
             };
             // Mono's DataGridView does not move a column whose header is dragged: a header dropped on
-            // another header takes that header's place. A press on a header's edge resizes instead.
+            // another header takes that header's place, one released where it was pressed sorts by
+            // its column. A press on a header's edge resizes instead.
             DataGridViewColumn dragged = null;
             grid.MouseDown += (s, e) =>
             {
@@ -429,6 +437,10 @@ namespace DevExpress.XtraGrid.Views.Grid
                 if (dragged != null && hit.Type == DataGridViewHitTestType.ColumnHeader && grid.Columns[hit.ColumnIndex] != dragged)
                 {
                     MoveColumn((GridColumn)dragged.Tag, (GridColumn)grid.Columns[hit.ColumnIndex].Tag);
+                }
+                else if (dragged != null && hit.Type == DataGridViewHitTestType.ColumnHeader)
+                {
+                    SortBy((GridColumn)dragged.Tag);
                 }
                 dragged = null;
             };
@@ -471,6 +483,23 @@ namespace DevExpress.XtraGrid.Views.Grid
             _focusedRowHandle = focused;
             KeepFocus(() => { });
             ColumnPositionChanged?.Invoke(column, EventArgs.Empty);
+        }
+
+        /// <summary>Sorts the data rows by a column's shown text, the other way on the next click, keeping the focused and selected records.</summary>
+        private void SortBy(GridColumn column)
+        {
+            _sortDescending = column == _sortColumn && !_sortDescending;
+            _sortColumn = column;
+            object focused = GetRow(_focusedRowHandle);
+            List<object> selected = DataRows.Where(r => r.Selected).Select(r => r.Tag).ToList();
+            RefreshData();
+            DataGridViewRow row = DataRows.FirstOrDefault(r => r.Tag == focused);
+            if (row != null)
+            {
+                FocusedRowHandle = HandleOf(row.Index);
+            }
+            GridControl.ClearSelection();
+            DataRows.Where(r => selected.Contains(r.Tag)).ToList().ForEach(r => r.Selected = true);
         }
 
         private void FilterTextChanged(object sender, EventArgs e)
@@ -557,7 +586,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         private static object ValueOf(object record, string fieldName)
             => record?.GetType().GetProperty(fieldName)?.GetValue(record);
 
-        /// <summary>Rebuilds the shown rows from the data source, keeping the filter texts.</summary>
+        /// <summary>Rebuilds the shown rows from the data source, keeping the filter texts and the sort.</summary>
         public void RefreshData()
         {
             GridControl grid = GridControl;
@@ -599,7 +628,14 @@ namespace DevExpress.XtraGrid.Views.Grid
                     grid.Rows[filterRow].DefaultCellStyle.BackColor = Color.LightYellow;
                     grid.Rows[filterRow].Frozen = true;
                 }
-                foreach (object record in Records)
+                IEnumerable<object> records = Records;
+                if (_sortColumn != null)
+                {
+                    Func<object, string> text = r => _sortColumn.GetDisplayText(ValueOf(r, _sortColumn.FieldName));
+                    records = _sortDescending ? records.OrderByDescending(text, StringComparer.CurrentCulture) : records.OrderBy(text, StringComparer.CurrentCulture);
+                    _sortColumn.Column.HeaderCell.SortGlyphDirection = _sortDescending ? SortOrder.Descending : SortOrder.Ascending;
+                }
+                foreach (object record in records)
                 {
                     DataGridViewRow row = new DataGridViewRow();
                     row.CreateCells(grid);
@@ -752,6 +788,20 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public void ClearSelection() => GridControl?.ClearSelection();
 
+        internal void FocusRowAt(int rowIndex)
+        {
+            int handle = HandleOf(rowIndex);
+            DataGridViewRow row = RowOf(handle);
+            if (row == null)
+            {
+                return;
+            }
+            List<DataGridViewRow> selected = row.Selected ? DataRows.Where(r => r.Selected).ToList() : new List<DataGridViewRow> { row };
+            FocusedRowHandle = handle;
+            GridControl.ClearSelection();
+            selected.ForEach(r => r.Selected = true);
+        }
+
         public int FocusedRowHandle
         {
             get => _focusedRowHandle;
@@ -805,18 +855,17 @@ namespace DevExpress.XtraGrid.Views.Grid
             RefreshData();
         }
 
-        /// <summary>Writes the shown texts of the visible columns, in their order, under their captions.</summary>
+        /// <summary>
+        /// Writes the shown texts of the visible columns, in their order, under their captions; the
+        /// captions are the first row, so two columns may share one.
+        /// </summary>
         public void ExportToXlsx(string path, DevExpress.XtraPrinting.XlsxExportOptionsEx options = null)
         {
             List<DataGridViewColumn> columns = GridControl.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();
-            List<Dictionary<string, object>> rows = DataRows.Where(r => r.Visible)
-                .Select(r => columns.ToDictionary(c => c.HeaderText, c => (object)Convert.ToString(r.Cells[c.Index].Value)))
+            List<Dictionary<string, object>> rows = new[] { columns.ToDictionary(c => c.Name, c => (object)c.HeaderText) }
+                .Concat(DataRows.Where(r => r.Visible).Select(r => columns.ToDictionary(c => c.Name, c => (object)Convert.ToString(r.Cells[c.Index].Value))))
                 .ToList();
-            if (rows.Count == 0)
-            {
-                rows.Add(columns.ToDictionary(c => c.HeaderText, c => (object)null));
-            }
-            MiniExcel.SaveAs(path, rows, overwriteFile: true);
+            MiniExcel.SaveAs(path, rows, printHeader: false, overwriteFile: true);
         }
     }
 }

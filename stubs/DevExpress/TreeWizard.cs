@@ -61,17 +61,43 @@ namespace DevExpress.XtraTreeList
     /// <summary>
     /// Nodes made from the data source's records: KeyFieldName is a record's key, ParentFieldName
     /// its parent's key (a record whose parent is not in the data is a root), the text the values
-    /// of the visible columns and the image ImageIndexFieldName.
+    /// of the visible columns and the image ImageIndexFieldName. The auto filter row is a box above
+    /// the tree: it shows the nodes whose text holds its text, with their parents.
     /// </summary>
     public class TreeList : TreeView, ISupportInitialize
     {
         private object _dataSource;
         private object _selectImageList;
         private TreeListNode _focused;
+        private readonly TextBox _filterBox = new TextBox { Name = "treeFilter", Dock = DockStyle.Top, BackColor = Color.LightYellow };
 
         public TreeList()
         {
             HideSelection = false;
+            _filterBox.TextChanged += (s, e) => { RefreshDataSource(); ExpandAll(); };
+        }
+
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            // Added after the tree, the box is docked first, so it stands above the tree.
+            if (OptionsView.ShowAutoFilterRow && Parent != null && _filterBox.Parent == null)
+            {
+                Parent.Controls.Add(_filterBox);
+            }
+        }
+
+        /// <summary>Removes the nodes whose text does not hold the filter text and that hold no node that does.</summary>
+        private void Prune(TreeNodeCollection nodes)
+        {
+            foreach (TreeNode node in nodes.Cast<TreeNode>().ToList())
+            {
+                Prune(node.Nodes);
+                if (node.Nodes.Count == 0 && node.Text.IndexOf(_filterBox.Text, StringComparison.CurrentCultureIgnoreCase) < 0)
+                {
+                    node.Remove();
+                }
+            }
         }
 
         public List<TreeListColumn> Columns { get; } = new List<TreeListColumn>();
@@ -152,8 +178,12 @@ namespace DevExpress.XtraTreeList
                     Nodes.Add(node);
                 }
             }
+            if (_filterBox.Text != "")
+            {
+                Prune(Nodes);
+            }
             EndUpdate();
-            if (focusedKey != null && byKey.TryGetValue(focusedKey, out TreeListNode again))
+            if (focusedKey != null && byKey.TryGetValue(focusedKey, out TreeListNode again) && again.TreeView == this)
             {
                 SelectedNode = again;
             }

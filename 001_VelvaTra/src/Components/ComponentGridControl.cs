@@ -9,10 +9,13 @@ namespace VelvaTra.Components
 {
     /// <summary>
     /// The program's grid: its view takes Editable and ShowAutoFilterRow, and the columns take their
-    /// captions from the labels of TableName.
+    /// captions from the labels of TableName. With AutomaticLayoutManagement and a LayoutName, the
+    /// view's layout is read from LayoutName.xml once its columns exist and written there on Dispose.
     /// </summary>
     public class ComponentGridControl : GridControl
     {
+        private bool _layoutLoaded;
+
         public ComponentGridControl() { }
 
         public ComponentGridControl(IContainer container)
@@ -37,6 +40,14 @@ namespace VelvaTra.Components
                     view.OptionsView.ShowAutoFilterRow = ShowAutoFilterRow;
                 }
                 base.DataSource = value;
+                if (!_layoutLoaded && LayoutFile != null && MainView is GridView restored && restored.Columns.Count > 0)
+                {
+                    _layoutLoaded = true;
+                    if (File.Exists(LayoutFile))
+                    {
+                        restored.RestoreLayoutFromXml(LayoutFile);
+                    }
+                }
                 if (MainView is GridView shown && TableName != null)
                 {
                     foreach (GridColumn column in shown.Columns)
@@ -48,6 +59,17 @@ namespace VelvaTra.Components
                     }
                 }
             }
+        }
+
+        private string LayoutFile => AutomaticLayoutManagement && !string.IsNullOrEmpty(LayoutName) ? Path.Combine(Core.Instance.LayoutPath, LayoutName + ".xml") : null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && _layoutLoaded && MainView is GridView view)
+            {
+                view.SaveLayoutToXml(LayoutFile);
+            }
+            base.Dispose(disposing);
         }
     }
 }
