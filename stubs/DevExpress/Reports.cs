@@ -107,11 +107,12 @@ namespace DevExpress.XtraReports.UI
             return page;
         }
 
+        /// <summary>Shows the preview in front of the active form, modal to it.</summary>
         public void ShowPreview()
         {
-            Form preview = new Form { Name = "ReportPreview", Text = Title, Size = new Size(960, 700), StartPosition = FormStartPosition.CenterScreen };
+            using Form preview = new Form { Name = "ReportPreview", Text = Title, Size = new Size(960, 700), StartPosition = FormStartPosition.CenterScreen };
             preview.Controls.Add(RenderPreview());
-            preview.Show();
+            preview.ShowDialog(Form.ActiveForm);
         }
 
         /// <summary>The designer dialog: the title, list or card, and the fields of recordType.</summary>

@@ -58,7 +58,18 @@ namespace VelvaTra.Tests
             return main;
         }
 
-        private static Form LastPreview() => Application.OpenForms.Cast<Form>().Last(f => f.Name == "ReportPreview");
+        /// <summary>Reads the modal preview that open shows, then closes it.</summary>
+        private static T ReadPreview<T>(Action open, Func<Form, T> read)
+        {
+            T result = default;
+            TestApp.OnModal(preview =>
+            {
+                result = read(preview);
+                preview.Close();
+            });
+            open();
+            return result;
+        }
 
         private static IEnumerable<Control> All(Control parent)
             => parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
@@ -79,16 +90,17 @@ namespace VelvaTra.Tests
             ToolStripItem[] reports = gallery.DropDownItems.Cast<ToolStripItem>().ToArray();
             Assert.Equal(new[] { "Seznam předmětů", "Karta předmětu" }, reports.Select(r => r.Text).ToArray());
 
-            reports[0].PerformClick();
-            DataGridView list = TestApp.Find<DataGridView>(LastPreview(), "reportList");
-            Assert.Equal(new[] { "Tolar", "Groš" }, list.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Name"].Value).ToArray());
+            object[] listed = ReadPreview(reports[0].PerformClick,
+                preview => TestApp.Find<DataGridView>(preview, "reportList").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Name"].Value).ToArray());
+            Assert.Equal(new[] { "Tolar", "Groš" }, listed);
 
-            reports[1].PerformClick();
-            Control[] cards = LastPreview().Controls.Find("reportCard", true);
+            var cards = ReadPreview(reports[1].PerformClick, preview => preview.Controls.Find("reportCard", true)
+                .Select(card => (Pictures: All(card).OfType<PictureBox>().Count(p => p.Image != null), Labels: All(card).OfType<Label>().Select(l => l.Text).ToArray()))
+                .ToArray());
             Assert.Equal(2, cards.Length);
             // The main picture and the two pictures marked ReportPrint.
-            Assert.Equal(3, All(cards[0]).OfType<PictureBox>().Count(p => p.Image != null));
-            Assert.Contains(All(cards[1]).OfType<Label>(), l => l.Text == "Name: Groš");
+            Assert.Equal(3, cards[0].Pictures);
+            Assert.Contains("Name: Groš", cards[1].Labels);
             main.Dispose();
         }
 
@@ -105,8 +117,7 @@ namespace VelvaTra.Tests
                     GridView reports = (GridView)TestApp.Find<GridControl>(form, "gridReports").MainView;
                     listed = reports.RowCount;
                     reports.FocusedRowHandle = 0;
-                    TestApp.Click(form, "btPreview");
-                    previewRows = TestApp.Find<DataGridView>(LastPreview(), "reportList").Rows.Count;
+                    previewRows = ReadPreview(() => TestApp.Click(form, "btPreview"), preview => TestApp.Find<DataGridView>(preview, "reportList").Rows.Count);
 
                     TestApp.OnModal(designer =>
                     {
