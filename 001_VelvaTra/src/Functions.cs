@@ -11,10 +11,10 @@ namespace VelvaTra
 {
     internal static class Functions
     {
-        /// <summary>Identifies this machine: its name and the first network adapter's physical address.</summary>
+        /// <summary>Identifies this machine: its name and the physical address of the first network adapter that has one.</summary>
         internal static string GMSN()
         {
-            NetworkInterface adapter = NetworkInterface.GetAllNetworkInterfaces().FirstOrDefault();
+            NetworkInterface adapter = NetworkInterface.GetAllNetworkInterfaces().FirstOrDefault(a => a.GetPhysicalAddress().GetAddressBytes().Any(b => b != 0));
             return Environment.MachineName + adapter?.GetPhysicalAddress().ToString();
         }
 

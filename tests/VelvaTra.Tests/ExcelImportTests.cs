@@ -44,6 +44,21 @@ namespace VelvaTra.Tests
         }
 
         [Fact]
+        public void AnUnreadableFileIsReportedAndTheLoadedSheetStays()
+        {
+            TestApp.Start();
+            using BaseForm form = ShowImport(new() { new() { ["Name"] = "Tolar" } });
+            string textFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "text.xlsx");
+            File.WriteAllText(textFile, "Name;Count");
+
+            form.Controls.OfType<ImportMainControl>().Single().LoadFile(textFile);
+
+            Assert.StartsWith("Soubor nelze načíst.", TestApp.Messages.Single());
+            Assert.Equal(SheetFile, TestApp.Find<TextBox>(form, "teFile").Text);
+            Assert.True(TestApp.Find<CheckEdit>(form, "ceName").Checked);
+        }
+
+        [Fact]
         public void ImportStoresTheGoodRowsAndListsTheBadOnes()
         {
             TestApp.Start();

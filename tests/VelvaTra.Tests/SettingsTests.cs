@@ -123,7 +123,7 @@ namespace VelvaTra.Tests
         }
 
         [Fact]
-        public void ListValuesAreAddedAndEditedWithTheirOrder()
+        public void ListValuesAreAddedEditedAndDeletedWithTheirOrder()
         {
             using MainForm main = StartMain();
             // The first login creates the lists List1 to List5.
@@ -166,10 +166,23 @@ namespace VelvaTra.Tests
             Assert.True(stayedOpen);
             Assert.Equal(new[] { "Formulář není správně vyplněn." }, TestApp.Messages);
             Assert.Equal("Stříbro", grid.Rows[1].Cells["Value"].Value);
-            using AppDBContext db = new();
-            ListFieldValueEntity value = db.ListFieldValues.Single();
-            Assert.Equal(db.ListFields.Single(l => l.FldName == "List2").Id, value.ListId);
-            Assert.Equal(("Stříbro", 2), (value.Value, value.Order));
+            using (AppDBContext db = new())
+            {
+                ListFieldValueEntity value = db.ListFieldValues.Single();
+                Assert.Equal(db.ListFields.Single(l => l.FldName == "List2").Id, value.ListId);
+                Assert.Equal(("Stříbro", 2), (value.Value, value.Order));
+            }
+
+            grid.CurrentCell = grid.Rows[1].Cells["Value"];
+            ToolStripItem delete = TestApp.Find<ToolStrip>(form, "Tools").Items["barButtonItem3"];
+            // The double click's spare handler closes the first question: nothing is deleted.
+            delete.PerformClick();
+            Assert.Equal(2, grid.Rows.Count);
+            TestApp.Press("Yes");
+            delete.PerformClick();
+            Assert.Equal(1, grid.Rows.Count);
+            using AppDBContext context = new();
+            Assert.Empty(context.ListFieldValues);
         }
 
         [Fact]

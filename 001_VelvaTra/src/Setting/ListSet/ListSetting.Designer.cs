@@ -89,6 +89,7 @@ namespace VelvaTra.Setting.ListSet
             barButtonItem3.Id = 2;
             barButtonItem3.ImageOptions.SvgImage = (DevExpress.Utils.Svg.SvgImage)resources.GetObject("barButtonItem3.ImageOptions.SvgImage");
             barButtonItem3.Name = "barButtonItem3";
+            barButtonItem3.ItemClick += barButtonItem3_ItemClick;
             // 
             // barDockControlTop
             // 

@@ -5,6 +5,7 @@ using VelvaTra.Data;
 using VelvaTra.Data;
 using VelvaTra.Data.Entity;
 using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraEditors;
 using System.Linq;
 
 namespace VelvaTra.Setting.ListSet
@@ -51,6 +52,25 @@ namespace VelvaTra.Setting.ListSet
                 // The grid reloads after the dialog closes, whether or not anything was saved.
                 LoadListValues();
             }
+        }
+
+        /// <summary>
+        /// Odstranění hodnoty seznamu
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void barButtonItem3_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            //bez vybrané hodnoty nelze nic odstranit
+            if (_selectedValue == null) return;
+            if (XtraMessageBox.Show(this, $"Opravdu odstranit hodnotu {_selectedValue.Value}?", "VelvaTra", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return;
+            using (AppDBContext db = new AppDBContext())
+            {
+                db.ListFieldValues.Remove(_selectedValue);
+                db.SaveChanges();
+            }
+            _selectedValue = null;
+            LoadListValues();
         }
 
         private void comboListList_SelectedIndexChanged(object sender, EventArgs e)
