@@ -1,7 +1,8 @@
 // Stand-in for the DevExpress grid: GridControl is a DataGridView, GridView shows the data source's
 // rows through it (columns from the data's properties, shown texts from the columns' repository
-// items, an auto filter row and sorting on the shown text, selection, focus, row colours, layouts and an xlsx
-// export through MiniExcel). Written from this program's calls; styling members are plain properties.
+// items, an auto filter row and sorting on the shown text, selection, focus, row colours, layouts
+// and an xlsx export through MiniExcel). Written from this program's calls; styling members are
+// plain properties.
 using System;
 using System.Collections;
 using System.Collections.Generic;
