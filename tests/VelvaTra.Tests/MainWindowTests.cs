@@ -151,6 +151,31 @@ namespace VelvaTra.Tests
         }
 
         [Fact]
+        public void EachReloadSelectsARowOfTheNewListAndShowsRenamedCategories()
+        {
+            StartWithCollection();
+            using MainForm main = TestApp.OpenMain();
+            BaseDataGridView view = Core.Instance.BaseDataGridView;
+            FocusCategory(main, "Mince");
+            view.gvBaseDataView.FocusedRowHandle = 1;
+            using (AppDBContext context = new())
+            {
+                context.Category.Single(c => c.Name == "Mince").Name = "Mince ČR";
+                context.SaveChanges();
+            }
+            TestApp.Press("Yes");
+            TestApp.Press("OK");
+            ClickRibbon(main, "barButtonItem_Delete");
+
+            Assert.Equal("Dukát", view.SelectedItem.Name);
+            Assert.Equal("Mince ČR", Rows.Single().Cells["CategoryId"].Value);
+            FocusCategory(main, "Známky");
+            Assert.Equal("Černá jednička", view.SelectedItem.Name);
+            FocusCategory(main, "Stříbrné");
+            Assert.Null(view.SelectedItem);
+        }
+
+        [Fact]
         public void ColumnWidthsOrderAndSplittersAreTheSameAfterARestart()
         {
             StartWithCollection();

@@ -8,7 +8,8 @@ namespace VelvaTra.DataView
 {
     /// <summary>
     /// The focused item beside the grid: its main picture above, its filled fields below, each under
-    /// its label ("Item|Field" from Core.Instance.LabelCache, else the property name).
+    /// its label ("Item|Field" from Core.Instance.LabelCache, else the property name). With no item
+    /// it shows nothing.
     /// </summary>
     public class BaseDataDetailView : UserControl
     {
@@ -26,7 +27,7 @@ namespace VelvaTra.DataView
         internal void LoadData(ItemEntity item)
         {
             // The file is read into memory, so it stays free to be deleted or overwritten.
-            string picture = string.IsNullOrEmpty(item.MainImagePath) ? null : Path.Combine(Core.Instance.PicturePath, item.MainImagePath);
+            string picture = string.IsNullOrEmpty(item?.MainImagePath) ? null : Path.Combine(Core.Instance.PicturePath, item.MainImagePath);
             pictureMain.EditValue = picture != null && File.Exists(picture) ? File.ReadAllBytes(picture) : null;
 
             tableFields.SuspendLayout();
@@ -36,7 +37,7 @@ namespace VelvaTra.DataView
             }
             foreach (PropertyInfo property in typeof(ItemEntity).GetProperties())
             {
-                string value = Convert.ToString(property.GetValue(item));
+                string value = item == null ? null : Convert.ToString(property.GetValue(item));
                 if (string.IsNullOrWhiteSpace(value))
                 {
                     continue;

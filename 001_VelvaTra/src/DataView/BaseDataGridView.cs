@@ -36,13 +36,11 @@ namespace VelvaTra.DataView
         /// </summary>
         private int _focusedRowIndex = 0;
         private readonly MemoryCache _categoryCache;
-        private bool _firstLoad;
 
         public BaseDataGridView()
         {
             InitializeComponent();
 
-            _firstLoad = true;
             _categoryCache = new MemoryCache(new MemoryCacheOptions());
 
             barButtonNew.ItemClick += BarButtonNew_ItemClick;
@@ -249,9 +247,9 @@ namespace VelvaTra.DataView
                     if (cat == null)
                         return;
 
-                    // The cache entry has no expiration, so a renamed category keeps its old name
-                    // for the life of this control. Unknown ids are not cached and are queried
-                    // again on every repaint.
+                    // The cache is emptied at each LoadData, so a renamed category shows its new
+                    // name from the next reload. Unknown ids are not cached and are queried again
+                    // on every repaint.
                     _categoryCache.Set(categoryId, cat);
 
                     e.DisplayText = cat.Name;
@@ -413,8 +411,8 @@ namespace VelvaTra.DataView
         }
 
         /// <summary>
-        /// The detail view is created only here. FocusedRowChanged and RowClick use it, so this
-        /// must run before any row can be focused or clicked.
+        /// The detail view is created only here. LoadData, FocusedRowChanged and RowClick use it, so
+        /// this must run before any data is loaded or a row can be focused or clicked.
         /// </summary>
         internal void Initialize()
         {
@@ -440,6 +438,7 @@ namespace VelvaTra.DataView
         internal void LoadData(CategoryEntity category = null)
         {
             _dataLoad = true;
+            _categoryCache.Compact(1.0);
             using (var context = new VelvaTra.Data.AppDBContext())
             {
                 // With no category, all items are listed without the column setup or the category
@@ -492,29 +491,18 @@ namespace VelvaTra.DataView
                         col.SortMode = ColumnSortMode.DisplayText;
                     });
 
-                    // The flag is cleared before focus is restored so that FocusedRowChanged runs
-                    // and loads the detail pane.
-                    _dataLoad = false;
-
-                    // Handle 0 is skipped here because the first-load branch below handles it.
-                    if (_focusedRowIndex > 0)
-                    {
-                        gvBaseDataView.FocusedRowHandle = _focusedRowIndex;
-                        gvBaseDataView.SelectRow(_focusedRowIndex);
-                    }
-
-                    // On the first load, row 0 may already be focused, so no change event fires.
-                    // The handler is called directly so the detail pane gets filled.
-                    if (_firstLoad && fetch.Count > 0)
-                    {
-                        gvBaseDataView.FocusedRowHandle = 0;
-                        gvBaseDataView.SelectRow(0);
-                        GvBaseDataView_FocusedRowChanged(gvBaseDataView, new FocusedRowChangedEventArgs(0, 0));
-                        _firstLoad = false;
-                    }
-
                     labelControl2.Text = category.Name;
                 }
+
+                // The remembered row is focused again where the new list still has it, else its
+                // last row. The row may already be focused, so that no change event fires: the
+                // selected item and the detail pane are set here, and an empty list selects nothing.
+                int rowHandle = Math.Min(_focusedRowIndex, gvBaseDataView.DataRowCount - 1);
+                gvBaseDataView.FocusedRowHandle = rowHandle;
+                gvBaseDataView.SelectRow(rowHandle);
+                _selectedItem = (ItemEntity)gvBaseDataView.GetFocusedRow();
+                _detailView.LoadData(_selectedItem);
+                _dataLoad = false;
             }
         }
 
