@@ -106,7 +106,8 @@ namespace VelvaTra
             // focus changes here do load the grid.
             if (Core.Instance.Info.First == null)
             {
-                new MainWizard().ShowDialog(this);
+                using MainWizard wizard = new MainWizard();
+                wizard.ShowDialog(this);
                 LoadCategoryTree();
             }
             LoadLayout();
@@ -180,7 +181,7 @@ namespace VelvaTra
             control.SetCategory(_selectedCategory.Id);
             Cursor = Cursors.Default;
 
-            ItemForm itemForm = new ItemForm(control);
+            using ItemForm itemForm = new ItemForm(control);
             itemForm.Initialize();
             itemForm.ShowDialog(this);
             // The grid is reloaded whatever the dialog result, so a cancelled dialog also
@@ -201,7 +202,7 @@ namespace VelvaTra
             };
             Cursor = Cursors.WaitCursor;
             control.Initialize(null);
-            ItemForm itemForm = new ItemForm(control);
+            using ItemForm itemForm = new ItemForm(control);
             itemForm.Initialize();
             Cursor = Cursors.Default;
             itemForm.ShowDialog(this);
@@ -314,6 +315,8 @@ namespace VelvaTra
             using (AppDBContext dBContext = new AppDBContext())
             {
                 var q = dBContext.Items.Where(x => x.Id == 1).FirstOrDefault();
+                if (q == null)
+                    return;
                 for (int i = 0; i<5000; i++)
                 {
                     q.Id = 0;
@@ -327,7 +330,8 @@ namespace VelvaTra
 
         private void barButtonItem_Help_ItemClick(object sender, ItemClickEventArgs e)
         {
-            new MainWizard().ShowDialog(this);
+            using MainWizard wizard = new MainWizard();
+            wizard.ShowDialog(this);
         }
 
         private void barButtonItem_Import_ItemClick(object sender, ItemClickEventArgs e)

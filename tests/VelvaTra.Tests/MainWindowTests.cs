@@ -173,6 +173,10 @@ namespace VelvaTra.Tests
             Assert.Equal("Černá jednička", view.SelectedItem.Name);
             FocusCategory(main, "Stříbrné");
             Assert.Null(view.SelectedItem);
+            // After a load with no category, as Edit and Odstranit make with no category focused, a focused row is shown again.
+            view.LoadData();
+            view.gvBaseDataView.FocusedRowHandle = 0;
+            Assert.Equal("Dukát", view.SelectedItem.Name);
         }
 
         [Fact]
@@ -193,6 +197,8 @@ namespace VelvaTra.Tests
             TestApp.Find<SplitContainerControl>(main, "splitContainerControl_Base").SplitterPosition = 250;
             TestApp.Press("Yes");
             main.Close();
+            // The login shows the main window modally and never disposes it, so the program keeps no automatic grid layout.
+            File.Delete(Path.Combine(Core.Instance.LayoutPath, "gvBase.xml"));
 
             using MainForm again = TestApp.OpenMain();
             FocusCategory(again, "Sbírka");

@@ -264,7 +264,7 @@ namespace VelvaTra.DataView
             // Rows are fetched again by id in a fresh context, so the grid's objects are not
             // attached. Items that no longer exist are skipped. A single SaveChanges clears all
             // selected items together.
-            AppDBContext context = new AppDBContext();
+            using AppDBContext context = new AppDBContext();
             foreach (ItemEntity item in items)
             {
                 var i = context.Items.FirstOrDefault(i => i.Id == item.Id);
@@ -305,7 +305,7 @@ namespace VelvaTra.DataView
 
             // Same pattern as clearing a state: fetch by id, skip missing rows, save once for the
             // whole selection.
-            AppDBContext context = new AppDBContext();
+            using AppDBContext context = new AppDBContext();
             foreach (ItemEntity item in items)
             {
                 var i = context.Items.FirstOrDefault(i => i.Id == item.Id);
@@ -573,7 +573,7 @@ namespace VelvaTra.DataView
             card01.Initialize(null);
             this.Cursor = Cursors.Default;
 
-            ItemForm form = new ItemForm(card01);
+            using ItemForm form = new ItemForm(card01);
             form.Initialize();
             // ShowDialog blocks until the form closes, so the reload below sees what the dialog
             // saved.

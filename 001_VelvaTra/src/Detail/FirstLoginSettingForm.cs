@@ -45,7 +45,7 @@ namespace VelvaTra.Detail
                     byte[] bytes = Encoding.UTF8.GetBytes(tePass.Text);
                     string md5 = Convert.ToBase64String(sha256.ComputeHash(bytes));
 
-                    AppDBContext appDBContext = new AppDBContext();
+                    using AppDBContext appDBContext = new AppDBContext();
                     appDBContext.Users.Add(new UserEntity
                     {
                         CreateDate = DateTime.Now,
@@ -61,7 +61,7 @@ namespace VelvaTra.Detail
             }
             else
             {
-                XtraMessageBox.Show(this, "Vyplňte povinné položky.", "VelvaTra", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Information);
+                XtraMessageBox.Show(this, "Vyplňte povinné položky.", "VelvaTra", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
 
@@ -72,7 +72,7 @@ namespace VelvaTra.Detail
 
         private void SetDefaultValues()
         {
-            AppDBContext appDBContext = new AppDBContext();
+            using AppDBContext appDBContext = new AppDBContext();
             
             
             appDBContext.ListFields.Add(CreateList("List1", "List1"));

@@ -25,7 +25,8 @@ namespace VelvaTra.Setting.ListSet
             EnableLayout=true;
             teValue.BackColor = VelvaTraColor.RequieredColor;
             // When no row has this id, as with 0, both editors start empty.
-            ListFieldValueEntity? item= new AppDBContext().ListFieldValues.FirstOrDefault(val => val.Id == itemId);
+            using AppDBContext db = new AppDBContext();
+            ListFieldValueEntity? item= db.ListFieldValues.FirstOrDefault(val => val.Id == itemId);
             teValue.EditValue = item?.Value;
             spinOrder.EditValue = item?.Order;
         }
@@ -41,7 +42,7 @@ namespace VelvaTra.Setting.ListSet
         {
             if (CheckForm())
             {
-                AppDBContext db = new AppDBContext();
+                using AppDBContext db = new AppDBContext();
                 if (_itemId == 0)
                 {
                     ListFieldValueEntity item = new ListFieldValueEntity()
@@ -56,6 +57,8 @@ namespace VelvaTra.Setting.ListSet
                 else
                 {
                     ListFieldValueEntity? item = db.ListFieldValues.FirstOrDefault(val => val.Id == _itemId);
+                    // A value removed since the dialog opened is not stored again.
+                    if (item == null) { XtraMessageBox.Show(this, "Hodnota seznamu již neexistuje.", "VelvaTra", MessageBoxButtons.OK, MessageBoxIcon.Error); return; }
                     item.Value = teValue.Text;
                     item.Order = (int)spinOrder.Value;
                     db.ListFieldValues.Update(item);

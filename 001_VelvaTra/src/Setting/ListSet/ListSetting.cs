@@ -27,7 +27,7 @@ namespace VelvaTra.Setting.ListSet
 
         private void LoadListList()
         {
-            AppDBContext db= new AppDBContext();
+            using AppDBContext db= new AppDBContext();
             comboListList.Properties.Items.Clear();
             var items = db.ListFields.ToList();
             // Rows are grouped by FldName and only the first row of each group is kept, so each
