@@ -17,11 +17,18 @@ fi
 
 PACKAGES=$(dotnet nuget locals global-packages -l | sed -n 's/^global-packages: *//p')
 PACKAGES=${PACKAGES:-$HOME/.nuget/packages/}
-RUNNER="${PACKAGES%/}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+RUNNER_DIR="${PACKAGES%/}/xunit.runner.console/2.9.3/tools/net48"
+OUT=tests/VelvaTra.Tests/bin/$CONFIG/net48
+
+# The tests run without an app domain of their own (Mono's unload of that domain can leave its
+# timer thread spinning), so the runner runs from a copy beside the test assembly: the tests keep
+# that folder as their base directory and the test assembly's config as theirs.
+cp "$RUNNER_DIR"/xunit.console.exe "$RUNNER_DIR"/xunit.runner.*.dll "$OUT"/
+cp "$OUT"/VelvaTra.Tests.dll.config "$OUT"/xunit.console.exe.config
 
 rm -f "$RESULTS"
 set +e
-xvfb-run -a mono "$RUNNER" "$TEST_DLL" -parallel none -xml "$RESULTS"
+xvfb-run -a mono "$OUT"/xunit.console.exe "$TEST_DLL" -parallel none -noappdomain -xml "$RESULTS"
 RC=$?
 set -e
 
