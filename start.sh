@@ -2,8 +2,8 @@
 # Builds VelvaTra and starts it with Mono (under xvfb-run where there is no display).
 set -e
 cd "$(dirname "$0")"
-dotnet build 001_VelvaTra/VelvaTra.csproj -c Release -nologo -v q
-EXE=001_VelvaTra/bin/Release/net48/VelvaTra.exe
+dotnet build VelvaTra/VelvaTra.csproj -c Release -nologo -v q
+EXE=VelvaTra/bin/Release/net48/VelvaTra.exe
 if [ -z "$DISPLAY" ]; then
   exec xvfb-run -a mono "$EXE" "$@"
 fi
