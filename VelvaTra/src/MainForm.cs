@@ -28,6 +28,9 @@ using System.Windows.Forms;
 
 namespace VelvaTra
 {
+    /// <summary>
+    /// Main form
+    /// </summary>
     public partial class MainForm : RibbonForm
     {
         private CategoryEntity _selectedCategory;
