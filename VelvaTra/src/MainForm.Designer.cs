@@ -173,7 +173,7 @@ partial class MainForm
         toolTipItem8.Text = "Vyexportuje aktuálně zobrazená data do excelu";
         superToolTip8.Items.Add(toolTipItem8);
         barButtonItem_ExportXLSX.SuperTip = superToolTip8;
-        barButtonItem_ExportXLSX.ItemClick += barButtonItem1_ItemClick;
+        barButtonItem_ExportXLSX.ItemClick += barButtonItem_ExportXLSX_ItemClick;
         // 
         // barButton_Move
         // 

@@ -252,7 +252,7 @@ namespace VelvaTra
             }
         }
 
-        private void barButtonItem1_ItemClick(object sender, ItemClickEventArgs e)
+        private void barButtonItem_ExportXLSX_ItemClick(object sender, ItemClickEventArgs e)
         {
             using (FolderBrowserDialog fbd = new FolderBrowserDialog())
             {

@@ -43,14 +43,14 @@ namespace VelvaTra.Detail
                 using(SHA256 sha256 = SHA256.Create())
                 {
                     byte[] bytes = Encoding.UTF8.GetBytes(tePass.Text);
-                    string md5 = Convert.ToBase64String(sha256.ComputeHash(bytes));
+                    string passwordHash = Convert.ToBase64String(sha256.ComputeHash(bytes));
 
                     using AppDBContext appDBContext = new AppDBContext();
                     appDBContext.Users.Add(new UserEntity
                     {
                         CreateDate = DateTime.Now,
                         Login = teLogin.Text.ToUpper(),
-                        Password = md5,
+                        Password = passwordHash,
                         Name = "DEMO"
                     });
                     appDBContext.SaveChanges();

@@ -39,14 +39,14 @@ namespace VelvaTra.Report
                     _xReport.SaveLayoutToXml(stream);
                     using (AppDBContext context = new AppDBContext())
                     {
-                        ReportEntity cue = new ReportEntity()
+                        ReportEntity report = new ReportEntity()
                         {
                             Layout = stream.ToArray(),
                             Name = teName.Text,
                             CreateDate = DateTime.Now,
                             Group = _xReport.GroupName
                         };
-                        context.Add(cue);
+                        context.Add(report);
                         context.SaveChanges();
                         // The dialog closes only after SaveChanges returns; if saving throws, it
                         // stays open.

@@ -412,7 +412,7 @@ namespace VelvaTra.Wizard
             btOpenCategorySettings.Size = new System.Drawing.Size(216, 53);
             btOpenCategorySettings.TabIndex = 6;
             btOpenCategorySettings.Text = "Otevřít nastavení kategorií";
-            btOpenCategorySettings.Click += btOpenCategorySettings_Click_1;
+            btOpenCategorySettings.Click += btOpenCategorySettings_Click;
             // 
             // wizardPage3
             // 

@@ -10,7 +10,7 @@ namespace VelvaTra.Wizard
             InitializeComponent();
         }
 
-        private void btOpenCategorySettings_Click_1(object sender, EventArgs e)
+        private void btOpenCategorySettings_Click(object sender, EventArgs e)
         {
             Setting.SettingForm form = new();
             // Modeless and owned by the wizard, so it stays above it without blocking it.
