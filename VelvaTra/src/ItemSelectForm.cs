@@ -4,7 +4,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using Microsoft.Extensions.Caching.Memory;
 using VelvaTra.Data;
-using VelvaTra.Components;
 using VelvaTra.Data.Entity;
 using System;
 using System.Collections.Generic;
@@ -60,8 +59,6 @@ namespace VelvaTra
             gvItemSelect.Columns["Description"].Visible = false;
             gvItemSelect.Columns["MainImagePath"].Visible = false;
             gvItemSelect.Columns["ModifyDate"].Visible = false;
-
-            gvItemSelect.Columns["Id"].Visible = false;
 
             gvItemSelect.Columns["CreateDate"].Caption = "Datum vytvoření";
 
@@ -125,9 +122,7 @@ namespace VelvaTra
         {
             // Cleared first so that pressing OK again does not accumulate duplicates.
             this._selectedItems.Clear();
-            ComponentGridView view = gvItemSelect;
-            int[] selectedIndexes = view.GetSelectedRows();
-            foreach (int selectedRow in selectedIndexes)
+            foreach (int selectedRow in gvItemSelect.GetSelectedRows())
             {
                 ItemEntity row = (ItemEntity)gvItemSelect.GetRow(selectedRow);
                 this._selectedItems.Add(row);

@@ -153,8 +153,7 @@ namespace VelvaTra
             {
                 // Categories are materialized before the context is disposed, so the tree binds to
                 // detached entities.
-                var q = dBContext.Category.ToList();
-                treeCategory.DataSource = q;
+                treeCategory.DataSource = dBContext.Category.ToList();
                 // Reads the image collection through Core.Instance.MainForm, so that reference
                 // must be set before this runs.
                 treeCategory.SelectImageList = Core.Instance.MainForm.svgImageCollectionCat;
@@ -256,7 +255,7 @@ namespace VelvaTra
         {
             using (FolderBrowserDialog fbd = new FolderBrowserDialog())
             {
-                DialogResult folderDialog = fbd.ShowDialog(this);
+                fbd.ShowDialog(this);
                 // Covers a cancelled dialog, since the dialog result itself is not checked.
                 if (string.IsNullOrEmpty(fbd.SelectedPath))
                 {

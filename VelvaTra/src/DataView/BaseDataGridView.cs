@@ -646,7 +646,7 @@ namespace VelvaTra.DataView
                 object val = view.GetRowCellValue(e.RowHandle, view.Columns["StateId"]);
                 if (val != DBNull.Value && val != null)
                 {
-                    int stId = Convert.ToInt32(view.GetRowCellValue(e.RowHandle, view.Columns["StateId"]));
+                    int stId = Convert.ToInt32(val);
                     Color c;
                     // The colour is read from Core.Instance.StateColor first. On a miss, the state
                     // row is read and its colour stored there. A state id with no row is queried
@@ -663,7 +663,7 @@ namespace VelvaTra.DataView
                         if (state != null)
                         {
                             Color ret = HexToColor(state.Color);
-                            Core.Instance.StateColor.Set(stId, HexToColor(state.Color));
+                            Core.Instance.StateColor.Set(stId, ret);
                             e.Appearance.BackColor = ret;
                         }
                     }

@@ -1,7 +1,6 @@
 using DevExpress.XtraEditors;
 using VelvaTra.Components;
 using VelvaTra.Data;
-using VelvaTra.Data;
 using VelvaTra.Data.Entity;
 using System;
 using System.Linq;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using VelvaTra.Data;
-using VelvaTra.Data;
 using VelvaTra.Data.Entity;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraEditors;
